@@ -1,0 +1,171 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Calvirix.Hipaa.CMS1500Tools.Properties;
+using DevExpress.XtraBars;
+using DevExpress.XtraPdfViewer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Calvirix.Hipaa.CMS1500Tools.Tests {
+    // MainView is created as Program.Main creates it; the dialogs that stand before a job's own
+    // code are passed by calling the member that follows them.
+    public class MainViewTests {
+        private const string Name = "2 Patient's Name";
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        private static MainView Start(string zoomMode = "", float zoomFactor = 0) {
+            Settings.Default.WinState = FormWindowState.Normal;
+            Settings.Default.WinSize = Size.Empty;
+            Settings.Default.ZoomMode = zoomMode;
+            Settings.Default.ZoomFactor = zoomFactor;
+            return new MainView();
+        }
+
+        private static T Get<T>(MainView v, string field) => (T)typeof(MainView).GetField(field, Private).GetValue(v);
+
+        private static object Call(object target, string method, params object[] args) =>
+            (target as System.Type ?? target.GetType()).GetMethod(method, Private).Invoke(target is System.Type ? null : target, args);
+
+        private static void Click(MainView v, string handler) => Call(v, handler, null, null);
+
+        private static PdfViewer Viewer(MainView v) => Get<PdfViewer>(v, "pdfViewer");
+
+        private static TextBox Field(MainView v, string name) => (TextBox)Viewer(v).Controls.Find(name, true).Single();
+
+        private static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ext);
+
+        [Fact]
+        public void StartShowsTheFormInTrialWithSaveAndPrintGreyed() {
+            using(var v = Start()) {
+                Assert.Equal("CMS 1500 Form Tool  (Trial Version)", v.Text);
+                Assert.Equal(57, Viewer(v).Controls[0].Controls.OfType<TextBox>().Count());
+                Assert.True(Directory.Exists(Util.FormsFolder) && Directory.Exists(Util.TemplatesFolder));
+                foreach(var item in new[] { "barButtonSave", "barButtonSaveAs", "barButtonSaveAsPDF", "barButtonSaveAsTemplate", "barButtonPrint" }) {
+                    Assert.False(Get<BarItem>(v, item).Enabled, item);
+                }
+                Assert.True(Get<BarItem>(v, "barButtonOpen").Enabled);
+                Assert.Equal(BarItemVisibility.Never, Get<BarItem>(v, "barSubItemTools").Visibility);
+                Assert.False(Get<BarManager>(v, "barManager1").StatusBar.Visible);
+            }
+        }
+
+        [Fact]
+        public void RestoreDisplayFallsBackWithoutSavedLayoutOrKnownZoom() {
+            using(var v = Start("NoSuchMode")) {
+                Assert.Equal(new Size(640, 480), v.Size);
+                Assert.Equal(new Point(10, 10), v.Location);
+                Assert.Equal(PdfZoomMode.FitToWidth, Viewer(v).ZoomMode);
+            }
+        }
+
+        [Fact]
+        public void ExitSavesLayoutAndZoomFactorOnlyForCustomZoom() {
+            var v = Start("FitToVisible");
+            v.Show();
+            v.Size = new Size(700, 500);
+            Click(v, "barButtonExit_ItemClick");
+            Assert.Equal("FitToVisible", Settings.Default.ZoomMode);
+            Assert.Equal(0f, Settings.Default.ZoomFactor);
+            Assert.Equal(new Size(700, 500), Settings.Default.WinSize);
+
+            v = new MainView();
+            Assert.Equal(new Size(700, 500), v.Size);
+            Assert.Equal(PdfZoomMode.FitToVisible, Viewer(v).ZoomMode);
+            v.Show();
+            Viewer(v).ZoomFactor = 150;
+            Click(v, "barButtonExit_ItemClick");
+            Assert.Equal("Custom", Settings.Default.ZoomMode);
+            Assert.Equal(150f, Settings.Default.ZoomFactor);
+
+            using(v = new MainView()) {
+                Assert.Equal(PdfZoomMode.Custom, Viewer(v).ZoomMode);
+                Assert.Equal(150f, Viewer(v).ZoomFactor);
+            }
+        }
+
+        [Fact]
+        public void EditingMarksTheFormChangedAndNewClearsIt() {
+            using(var v = Start()) {
+                Viewer(v).Import(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(
+                    "%FDF-1.2\n1 0 obj\n<</FDF<</Fields[<</T(" + Name + ")/V(DOE, JOHN)>>]>>>>\nendobj\ntrailer\n<</Root 1 0 R>>\n%%EOF\n")), DevExpress.Pdf.PdfFormDataFormat.Fdf);
+                Assert.Equal("DOE, JOHN", Field(v, Name).Text);
+                Assert.False(Get<bool>(v, "_Modified"));
+                // An unchanged form is cleared without asking.
+                Click(v, "barButtonNew_ItemClick");
+                Assert.Equal("", Field(v, Name).Text);
+
+                Field(v, Name).Text = "ROE, JANE";
+                Assert.True(Get<bool>(v, "_Modified"));
+                Call(v, "ClearForm");
+                Assert.Equal("", Field(v, Name).Text);
+                Assert.False(Get<bool>(v, "_Modified"));
+            }
+        }
+
+        [Fact]
+        public void SaveWritesOverTheCurrentFileAndOpenReadsItBack() {
+            var f = TempFile(".fdf");
+            using(var v = Start()) {
+                typeof(MainView).GetField("_CurrentFile", Private).SetValue(v, f);
+                Field(v, Name).Text = "FIRST";
+                Click(v, "barButtonSave_ItemClick");
+                Field(v, Name).Text = "SECOND";
+                Field(v, "28 Total Charge").Text = "125.00";
+                Click(v, "barButtonSave_ItemClick");
+                Assert.False(Get<bool>(v, "_Modified"));
+                Call(v, "ClearForm");
+
+                Viewer(v).Import(f, DevExpress.Pdf.PdfFormDataFormat.Fdf);
+                Assert.Equal("SECOND", Field(v, Name).Text);
+                Assert.Equal("125.00", Field(v, "28 Total Charge").Text);
+            }
+            File.Delete(f);
+        }
+
+        [Fact]
+        public void ViewZoomsTheFormPage() {
+            using(var v = Start()) {
+                v.Show();
+                var viewer = Viewer(v);
+                Click(v, "barButtonFitPage_ItemClick");
+                Assert.Equal(PdfZoomMode.FitToVisible, viewer.ZoomMode);
+                var fitPage = viewer.ZoomFactor;
+                Click(v, "barButtonFitWidth_ItemClick");
+                Assert.Equal(PdfZoomMode.FitToWidth, viewer.ZoomMode);
+                Assert.True(viewer.ZoomFactor > fitPage);
+                var fitWidth = viewer.ZoomFactor;
+                Click(v, "barButtonZoomIn_ItemClick");
+                Assert.Equal(PdfZoomMode.Custom, viewer.ZoomMode);
+                Assert.True(viewer.ZoomFactor > fitWidth);
+                Click(v, "barButtonZoomOut_ItemClick");
+                Click(v, "barButtonZoomOut_ItemClick");
+                Assert.True(viewer.ZoomFactor < fitWidth);
+            }
+        }
+
+        [Fact]
+        public void ToolBarItemHidesAndShowsTheToolbar() {
+            using(var v = Start()) {
+                var check = Get<BarCheckItem>(v, "barCheckToolBar");
+                var toolbar = Get<Bar>(v, "bar1");
+                check.Checked = false;
+                Assert.False(toolbar.Visible);
+                check.Checked = true;
+                Assert.True(toolbar.Visible);
+            }
+        }
+
+        [Fact]
+        public void Read837ShowsEachClaimWithItsPatient() {
+            var isa = "ISA*00*          *00*          *ZZ*SENDER         *ZZ*RECEIVER       *230101*1200*^*00501*000000001*0*P*:~\n";
+            var x12 = isa + "GS*HC*S*R*20230101*1200*1*X*005010X222A1~\nHL*1**20*1~\nHL*2*1*22*0~\nNM1*IL*1*DOE*JOHN~\n" +
+                "CLM*A100*125.00***11:B:1~\nHL*3*1*22*1~\nNM1*IL*1*ROE*RICHARD~\nHL*4*3*23*0~\nNM1*QC*1*ROE*JANE~\nCLM*B200*80***11:B:1~\nSE*9*1~\n";
+            var text = (string)Call(typeof(MainView).Assembly.GetType("Calvirix.Hipaa.CMS1500Tools.H837PDF"), "ReadClaims", x12);
+            Assert.Equal("Claim A100: DOE, JOHN, total charge 125.00\r\nClaim B200: ROE, JANE, total charge 80\r\n".Replace("\r\n", System.Environment.NewLine), text);
+        }
+    }
+}
