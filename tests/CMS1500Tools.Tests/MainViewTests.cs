@@ -1,18 +1,21 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Calvirix.Hipaa.CMS1500Tools.Properties;
 using DevExpress.XtraBars;
 using DevExpress.XtraPdfViewer;
+using iTextSharp.text.pdf;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Calvirix.Hipaa.CMS1500Tools.Tests {
-    // MainView is created as Program.Main creates it; the dialogs that stand before a job's own
-    // code are passed by calling the member that follows them.
+    // MainView is created as Program.Main creates it, and the jobs run through its menu items'
+    // handlers (the save and print items are greyed in the trial, so they are called directly).
     public class MainViewTests {
         private const string Name = "2 Patient's Name";
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -37,6 +40,35 @@ namespace Calvirix.Hipaa.CMS1500Tools.Tests {
         private static TextBox Field(MainView v, string name) => (TextBox)Viewer(v).Controls.Find(name, true).Single();
 
         private static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ext);
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
+
+        // Answers the next modal windows in turn as a user would: where a step names a file
+        // ("Save:name"), types it as the file name, then presses the step's button. A window that
+        // can't be answered is closed, so no test hangs on it.
+        private static Timer Answer(params string[] steps) {
+            var queue = new Queue<string>(steps);
+            Form last = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(w => w.Modal && w != last);
+                if(form == null || queue.Count == 0) {
+                    return;
+                }
+                last = form;
+                var step = queue.Dequeue().Split(new[] { ':' }, 2);
+                try {
+                    if(step.Length > 1) {
+                        All(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = step[1];
+                    }
+                    All(form).OfType<Button>().First(b => b.Text == step[0]).PerformClick();
+                } catch(System.InvalidOperationException) {
+                    form.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
 
         [Fact]
         public void StartShowsTheFormInTrialWithSaveAndPrintGreyed() {
@@ -88,41 +120,88 @@ namespace Calvirix.Hipaa.CMS1500Tools.Tests {
         }
 
         [Fact]
-        public void EditingMarksTheFormChangedAndNewClearsIt() {
+        public void NewAsksFirstWhenTheFormWasChangedAndNoKeepsIt() {
             using(var v = Start()) {
-                Viewer(v).Import(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(
-                    "%FDF-1.2\n1 0 obj\n<</FDF<</Fields[<</T(" + Name + ")/V(DOE, JOHN)>>]>>>>\nendobj\ntrailer\n<</Root 1 0 R>>\n%%EOF\n")), DevExpress.Pdf.PdfFormDataFormat.Fdf);
-                Assert.Equal("DOE, JOHN", Field(v, Name).Text);
-                Assert.False(Get<bool>(v, "_Modified"));
-                // An unchanged form is cleared without asking.
-                Click(v, "barButtonNew_ItemClick");
-                Assert.Equal("", Field(v, Name).Text);
-
-                Field(v, Name).Text = "ROE, JANE";
+                Field(v, Name).Text = "DOE, JOHN";
                 Assert.True(Get<bool>(v, "_Modified"));
-                Call(v, "ClearForm");
+                using(Answer("No")) {
+                    Click(v, "barButtonNew_ItemClick");
+                }
+                Assert.Equal("DOE, JOHN", Field(v, Name).Text);
+                using(Answer("Yes")) {
+                    Click(v, "barButtonNew_ItemClick");
+                }
                 Assert.Equal("", Field(v, Name).Text);
                 Assert.False(Get<bool>(v, "_Modified"));
             }
         }
 
         [Fact]
-        public void SaveWritesOverTheCurrentFileAndOpenReadsItBack() {
-            var f = TempFile(".fdf");
+        public void SaveAsWritesTheFormsFileThatOpenReadsBackAndSaveWritesOverIt() {
+            var name = Path.GetRandomFileName() + ".fdf";
+            var f = Path.Combine(Util.FormsFolder, name);
             using(var v = Start()) {
-                typeof(MainView).GetField("_CurrentFile", Private).SetValue(v, f);
                 Field(v, Name).Text = "FIRST";
-                Click(v, "barButtonSave_ItemClick");
+                using(Answer("Save:" + name)) {
+                    Click(v, "barButtonSaveAs_ItemClick");
+                }
+                Assert.Equal(f, Get<string>(v, "_CurrentFile"));
                 Field(v, Name).Text = "SECOND";
                 Field(v, "28 Total Charge").Text = "125.00";
                 Click(v, "barButtonSave_ItemClick");
                 Assert.False(Get<bool>(v, "_Modified"));
-                Call(v, "ClearForm");
+                // An unchanged form is cleared and opened without asking.
+                Click(v, "barButtonNew_ItemClick");
+                Assert.Null(Get<string>(v, "_CurrentFile"));
 
-                Viewer(v).Import(f, DevExpress.Pdf.PdfFormDataFormat.Fdf);
+                using(Answer("Open:" + name)) {
+                    Click(v, "barButtonOpen_ItemClick");
+                }
                 Assert.Equal("SECOND", Field(v, Name).Text);
                 Assert.Equal("125.00", Field(v, "28 Total Charge").Text);
+                Assert.Equal(f, Get<string>(v, "_CurrentFile"));
+                Field(v, Name).Text = "THIRD";
+                using(Answer("Yes", "Cancel")) {
+                    Click(v, "barButtonOpen_ItemClick");
+                }
+                Assert.Equal("THIRD", Field(v, Name).Text);
             }
+            File.Delete(f);
+        }
+
+        [Fact]
+        public void TemplateSavedInTheTemplatesFolderStartsANewUnnamedForm() {
+            var name = Path.GetRandomFileName() + ".fdf";
+            var f = Path.Combine(Util.TemplatesFolder, name);
+            using(var v = Start()) {
+                Field(v, "33 Billing Provider Info and Phone Number").Text = "CLINIC";
+                using(Answer("Save:" + name)) {
+                    Click(v, "barButtonSaveAsTemplate_ItemClick");
+                }
+                Assert.True(File.Exists(f));
+                Call(v, "ClearForm");
+                using(Answer("Open:" + name)) {
+                    Click(v, "barButtonNewFromTemplate_ItemClick");
+                }
+                Assert.Equal("CLINIC", Field(v, "33 Billing Provider Info and Phone Number").Text);
+                Assert.Null(Get<string>(v, "_CurrentFile"));
+            }
+            File.Delete(f);
+        }
+
+        [Fact]
+        public void SaveAsPdfLeavesNoFieldsAndPutsTheValuesOnThePage() {
+            var f = TempFile(".pdf");
+            using(var v = Start()) {
+                Field(v, Name).Text = "DOE, JOHN";
+                using(Answer("Save:" + f)) {
+                    Click(v, "barButtonSaveAsPDF_ItemClick");
+                }
+            }
+            var pdf = new PdfReader(f);
+            Assert.Empty(pdf.AcroFields.Fields);
+            Assert.Contains(Enumerable.Range(1, pdf.XrefSize - 1).Select(pdf.GetPdfObject).OfType<PrStream>(),
+                p => Encoding.ASCII.GetString(PdfReader.GetStreamBytes(p)).Contains("(DOE, JOHN)"));
             File.Delete(f);
         }
 
