@@ -20,26 +20,23 @@ namespace Calvirix.Hipaa.CMS1500Tools.Tests {
         private const string Name = "2 Patient's Name";
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        private static MainView Start(string zoomMode = "", float zoomFactor = 0) {
+        private static MainView Start(string zoomMode = "") {
             Settings.Default.WinState = FormWindowState.Normal;
             Settings.Default.WinSize = Size.Empty;
             Settings.Default.ZoomMode = zoomMode;
-            Settings.Default.ZoomFactor = zoomFactor;
+            Settings.Default.ZoomFactor = 0;
             return new MainView();
         }
 
         private static T Get<T>(MainView v, string field) => (T)typeof(MainView).GetField(field, Private).GetValue(v);
 
-        private static object Call(object target, string method, params object[] args) =>
-            (target as System.Type ?? target.GetType()).GetMethod(method, Private).Invoke(target is System.Type ? null : target, args);
+        private static object Call(MainView v, string method, params object[] args) => typeof(MainView).GetMethod(method, Private).Invoke(v, args);
 
         private static void Click(MainView v, string handler) => Call(v, handler, null, null);
 
         private static PdfViewer Viewer(MainView v) => Get<PdfViewer>(v, "pdfViewer");
 
         private static TextBox Field(MainView v, string name) => (TextBox)Viewer(v).Controls.Find(name, true).Single();
-
-        private static string TempFile(string ext) => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ext);
 
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Prepend(x));
 
@@ -191,7 +188,7 @@ namespace Calvirix.Hipaa.CMS1500Tools.Tests {
 
         [Fact]
         public void SaveAsPdfLeavesNoFieldsAndPutsTheValuesOnThePage() {
-            var f = TempFile(".pdf");
+            var f = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
             using(var v = Start()) {
                 Field(v, Name).Text = "DOE, JOHN";
                 using(Answer("Save:" + f)) {
@@ -243,7 +240,7 @@ namespace Calvirix.Hipaa.CMS1500Tools.Tests {
             var isa = "ISA*00*          *00*          *ZZ*SENDER         *ZZ*RECEIVER       *230101*1200*^*00501*000000001*0*P*:~\n";
             var x12 = isa + "GS*HC*S*R*20230101*1200*1*X*005010X222A1~\nHL*1**20*1~\nHL*2*1*22*0~\nNM1*IL*1*DOE*JOHN~\n" +
                 "CLM*A100*125.00***11:B:1~\nHL*3*1*22*1~\nNM1*IL*1*ROE*RICHARD~\nHL*4*3*23*0~\nNM1*QC*1*ROE*JANE~\nCLM*B200*80***11:B:1~\nSE*9*1~\n";
-            var text = (string)Call(typeof(MainView).Assembly.GetType("Calvirix.Hipaa.CMS1500Tools.H837PDF"), "ReadClaims", x12);
+            var text = (string)typeof(H837PDF).GetMethod("ReadClaims", Private).Invoke(null, new object[] { x12 });
             Assert.Equal("Claim A100: DOE, JOHN, total charge 125.00\r\nClaim B200: ROE, JANE, total charge 80\r\n".Replace("\r\n", System.Environment.NewLine), text);
         }
     }
