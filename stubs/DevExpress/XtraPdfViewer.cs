@@ -75,6 +75,7 @@ namespace DevExpress.XtraPdfViewer {
         private bool _importing, _modified, _highlight;
         private PdfZoomMode _zoomMode;
         private float _zoomFactor = 100;
+        private Font _fieldFont;
 
         public PdfViewer() {
             AutoScroll = true;
@@ -235,12 +236,15 @@ namespace DevExpress.XtraPdfViewer {
             var scale = _zoomFactor / 75;
             _page.SetBounds(AutoScrollPosition.X + PageMargin, AutoScrollPosition.Y + PageMargin,
                 (int)(_pageSize.Width * scale), (int)(_pageSize.Height * scale));
-            var font = FieldFont(9);
+            // Every resize lays the fields out again: the boxes share one font, and the last one goes.
+            var old = _fieldFont;
+            _fieldFont = FieldFont(9);
             foreach(var f in _fields) {
-                f.Box.Font = font;
+                f.Box.Font = _fieldFont;
                 f.Box.SetBounds((int)(f.Rect[0] * scale), (int)((_pageSize.Height - f.Rect[3]) * scale),
                     (int)((f.Rect[2] - f.Rect[0]) * scale), (int)((f.Rect[3] - f.Rect[1]) * scale));
             }
+            old?.Dispose();
             _page.Invalidate();
         }
     }
