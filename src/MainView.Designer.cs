@@ -335,7 +335,7 @@ namespace Calvirix.Hipaa.CMS1500Tools
             this.barButtonRead837.Caption = "Read 837P File ...";
             this.barButtonRead837.Id = 19;
             this.barButtonRead837.Name = "barButtonRead837";
-            this.barButtonRead837.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.barButtonRead837.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonRead837_ItemClick);
             // 
             // barSubItemHelp
             // 

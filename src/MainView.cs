@@ -181,7 +181,7 @@ namespace Calvirix.Hipaa.CMS1500Tools {
 
         // Tools menu
 
-        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e) {
+        private void barButtonRead837_ItemClick(object sender, ItemClickEventArgs e) {
             H837PDF.Show837();
         }
 
