@@ -65,7 +65,8 @@ namespace DevExpress.XtraPdfViewer {
     public class PdfFormFieldValueChangedEventArgs : EventArgs { }
 
     public class PdfViewer : Panel {
-        internal static readonly float[] ZoomSteps = { 10, 25, 50, 75, 100, 125, 150, 200, 300, 400, 500 };
+        internal const float MinZoom = 10, MaxZoom = 500;
+        internal static readonly float[] ZoomSteps = { MinZoom, 25, 50, 75, 100, 125, 150, 200, 300, 400, MaxZoom };
         private const int PageMargin = 10;
         private readonly Panel _page = new Panel { BackColor = Color.White };
         // Each text field with its box on the page in points: left, bottom, right, top.
@@ -114,8 +115,8 @@ namespace DevExpress.XtraPdfViewer {
         public float ZoomFactor {
             get => _zoomFactor;
             set {
-                if(value < 10 || value > 500) {
-                    throw new ArgumentOutOfRangeException(nameof(ZoomFactor), value, "The zoom factor must be from 10 to 500.");
+                if(value < MinZoom || value > MaxZoom) {
+                    throw new ArgumentOutOfRangeException(nameof(ZoomFactor), value, $"The zoom factor must be from {MinZoom} to {MaxZoom}.");
                 }
                 _zoomFactor = value;
                 ZoomMode = PdfZoomMode.Custom;
@@ -231,7 +232,7 @@ namespace DevExpress.XtraPdfViewer {
             var width = (ClientSize.Width - 2 * PageMargin - SystemInformation.VerticalScrollBarWidth) * 75 / _pageSize.Width;
             var height = (ClientSize.Height - 2 * PageMargin) * 75 / _pageSize.Height;
             if(_zoomMode != PdfZoomMode.Custom) {
-                _zoomFactor = Math.Min(500, Math.Max(10, _zoomMode == PdfZoomMode.FitToWidth ? width : Math.Min(width, height)));
+                _zoomFactor = Math.Min(MaxZoom, Math.Max(MinZoom, _zoomMode == PdfZoomMode.FitToWidth ? width : Math.Min(width, height)));
             }
             var scale = _zoomFactor / 75;
             _page.SetBounds(AutoScrollPosition.X + PageMargin, AutoScrollPosition.Y + PageMargin,
@@ -258,7 +259,7 @@ namespace DevExpress.XtraPdfViewer.Commands {
             _viewer = viewer;
         }
 
-        public bool CanExecute() => _viewer.ZoomFactor < 500;
+        public bool CanExecute() => _viewer.ZoomFactor < PdfViewer.MaxZoom;
 
         public void Execute() => _viewer.ZoomFactor = PdfViewer.ZoomSteps.First(z => z > _viewer.ZoomFactor);
     }
@@ -270,7 +271,7 @@ namespace DevExpress.XtraPdfViewer.Commands {
             _viewer = viewer;
         }
 
-        public bool CanExecute() => _viewer.ZoomFactor > 10;
+        public bool CanExecute() => _viewer.ZoomFactor > PdfViewer.MinZoom;
 
         public void Execute() => _viewer.ZoomFactor = PdfViewer.ZoomSteps.Last(z => z < _viewer.ZoomFactor);
     }
